@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraRichEdit;
 
 using Entities;
+using Policy = Entities.Policy;
 
 using LinkToMyAgent.Classes;
 
