@@ -84,16 +84,6 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// A pick in a drop-down is written to the row at once.
-        /// </summary>
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
-        {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewComboBoxCell)
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
-        }
-
-        /// <summary>
         /// A button click makes its row the current one, then raises the editor's ButtonClick.
         /// </summary>
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
