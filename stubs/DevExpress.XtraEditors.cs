@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors.Controls
             Tag = tag;
         }
 
-        public object Tag { get; set; }
+        public object Tag { get; }
     }
 
     /// <summary>
