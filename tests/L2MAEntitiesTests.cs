@@ -129,14 +129,15 @@ namespace LinkToMyAgent.Tests
             request.VehicleSection = new List<Classes.Vehicle>
             {
                 new Classes.Vehicle { VIN = "1HGCM82633A004352-EXTRA-CHARS", Make = "Mercedes-Benz Sprinter", Model = "", Year = "" },
-                new Classes.Vehicle { VIN = "", Make = "Honda", Model = "Accord", Year = "2019" }
+                new Classes.Vehicle { VIN = "", Make = "Honda", Model = "Accord", Year = "2019" },
+                new Classes.Vehicle { VIN = "", Make = "Ford", Model = "Ranger", Year = "late 90s" }
             };
 
             Quote quote = entities.CreateAutoQuoteL2MA(customer, request);
 
             Assert.Same(quote, store.Quotes.Single());
             Assert.Equal(customer.UID, quote.CustomerUID);
-            Assert.Equal(new[] { "5VEH 1HGCM82633A004352-EXTRA-C Mercedes-Benz Sprint None Provided 0", "5VEH None Provided Honda Accord 2019" },
+            Assert.Equal(new[] { "5VEH 1HGCM82633A004352-EXTRA-C Mercedes-Benz Sprint None Provided 0", "5VEH None Provided Honda Accord 2019", "5VEH None Provided Ford Ranger 0" },
                 quote.QuoteLines.Single().Risks.Select(r => $"{r.RiskType} {r.Vehicle.VIN} {r.Vehicle.Make} {r.Vehicle.Model} {r.Vehicle.Year}"));
         }
 

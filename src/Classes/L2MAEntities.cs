@@ -274,7 +274,7 @@ namespace LinkToMyAgent.Classes
 
         /// <summary>
         /// Vehicle text is cut to 25 characters for VIN and 20 for make and model; blank values
-        /// become "None Provided" and a blank year becomes 0.
+        /// become "None Provided" and a blank or non-numeric year becomes 0.
         /// </summary>
         public void CreateVehicleL2MA(Customer customer, LinkAgentData agentData, Quote quote)
         {
@@ -289,7 +289,7 @@ namespace LinkToMyAgent.Classes
                         VIN = string.IsNullOrEmpty(vehicle.VIN) ? "None Provided" : ProcessStringWithLimitedLength(vehicle.VIN,25),
                         Make = string.IsNullOrEmpty(vehicle.Make) ? "None Provided" : ProcessStringWithLimitedLength(vehicle.Make, 20),
                         Model = string.IsNullOrEmpty(vehicle.Model) ? "None Provided" : ProcessStringWithLimitedLength(vehicle.Model, 20),
-                        Year = string.IsNullOrEmpty(vehicle.Year) ? 0 : Convert.ToInt32(vehicle.Year)
+                        Year = int.TryParse(vehicle.Year, out int year) ? year : 0
                     }
                 };
 

@@ -78,7 +78,7 @@ namespace LinkToMyAgent.Controls {
                     t.EffectiveDate = DateTime.Today;
 
                     t.EffectiveDate = DateTime.Today;
-                    t.PolicyTerm.ExpirationDate = DateTime.Today;
+                    t.PolicyTerm.ExpirationDate = DateTime.Today.AddMonths(t.PolicyTerm.Policy.TermLength);
                     t.PolicyTerm.BillingMethod = "D";
                     t.PolicyTerm.BillingCycle = "AN";
 
@@ -189,6 +189,7 @@ namespace LinkToMyAgent.Controls {
             childnote.RTF = reControl.RtfText;
             childnote.Text = reControl.Text;
             childnote.EntryUserUID= new Guid("720f8275-f144-4e37-affd-7d1a386f083d");
+            reControl.Dispose();
             return newNote;
         }
 
