@@ -45,8 +45,8 @@ namespace LinkToMyAgent.Controls
 		{
 			InitializeComponent();
 
-		((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)gridView.OptionsBehavior).Editable = true;
-            ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)gridView.OptionsBehavior).ReadOnly=false;
+		gridView.OptionsBehavior.Editable = true;
+            gridView.OptionsBehavior.ReadOnly=false;
 
         }
 
@@ -266,8 +266,8 @@ namespace LinkToMyAgent.Controls
             this.colNewsletter,
             this.colIMS4ID,
             this.gridColumn1});
-			((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)gridView.OptionsBehavior).Editable = false;
-            ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)gridView.OptionsBehavior).ReadOnly = true;
+			this.gridView.OptionsBehavior.Editable = false;
+            this.gridView.OptionsBehavior.ReadOnly = true;
             this.gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
             this.gridView.OptionsSelection.UseIndicatorForSelection = false;
             this.gridView.OptionsView.EnableAppearanceEvenRow = true;
