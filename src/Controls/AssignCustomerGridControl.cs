@@ -167,8 +167,7 @@ namespace LinkToMyAgent.Controls
 		{
 			using (IMSEntities entities = new IMSEntities())
 			{
-				Tag tag = null;
-				tag = (from t in entities.Tags where t.DisplayName == tagCode.Trim() select t).FirstOrDefault();
+				Tag tag = (from t in entities.Tags where t.DisplayName == tagCode.Trim() select t).FirstOrDefault();
 				if (tag != null)
 				{
 					contact.Tags.Add(tag);
@@ -197,8 +196,7 @@ namespace LinkToMyAgent.Controls
 		{
 			using (IMSEntities entities = new IMSEntities())
 			{
-				Tag tag = null;
-				tag = (from t in entities.Tags where t.DisplayName == tagCode.Trim() select t).FirstOrDefault();
+				Tag tag = (from t in entities.Tags where t.DisplayName == tagCode.Trim() select t).FirstOrDefault();
 				if (tag != null)
 				{
 					contact.Tags.Remove(tag);
