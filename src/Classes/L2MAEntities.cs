@@ -296,10 +296,8 @@ namespace LinkToMyAgent.Classes
                 // Risks go onto the first quote line only; a quote without lines gets none of the
                 // vehicles.
                 QuoteLine quoteLine = quote.QuoteLines.FirstOrDefault();
-                if (quoteLine is null)
-                {
-                }
-                else quoteLine.Risks.Add(risk);
+                if (quoteLine != null)
+                    quoteLine.Risks.Add(risk);
 
             }
         }
