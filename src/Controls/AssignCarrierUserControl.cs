@@ -77,7 +77,6 @@ namespace LinkToMyAgent.Controls {
                     t.PolicyTerm.EffectiveDate = DateTime.Today;
                     t.EffectiveDate = DateTime.Today;
 
-                    t.EffectiveDate = DateTime.Today;
                     t.PolicyTerm.ExpirationDate = DateTime.Today.AddMonths(t.PolicyTerm.Policy.TermLength);
                     t.PolicyTerm.BillingMethod = "D";
                     t.PolicyTerm.BillingCycle = "AN";
@@ -154,16 +153,16 @@ namespace LinkToMyAgent.Controls {
                 var id = entities.PolicyLines.Where(p => p.DisplayName == type).Select(p => p.UID).FirstOrDefault();
                 if (id == Guid.Empty)
                 {
-                    var plist = ProxyManager.ThinDataServiceProxy.NewPolicyLine();
-                    plist.ChangeTracker.ChangeTrackingEnabled = false;
+                    var policyLine = ProxyManager.ThinDataServiceProxy.NewPolicyLine();
+                    policyLine.ChangeTracker.ChangeTrackingEnabled = false;
                     // The generated line is saved inactive.
-                    plist.Active = false;
-                    plist.DisplayName = type;
-                    plist.ShortName = "Count";
-                    plist.AL3Line = "UNKWN";
-                    plist.PolicyType = "P";
-                    id = plist.UID;
-                    ProxyManager.ThinDataServiceProxy.SavePolicyLine(plist);
+                    policyLine.Active = false;
+                    policyLine.DisplayName = type;
+                    policyLine.ShortName = "Count";
+                    policyLine.AL3Line = "UNKWN";
+                    policyLine.PolicyType = "P";
+                    id = policyLine.UID;
+                    ProxyManager.ThinDataServiceProxy.SavePolicyLine(policyLine);
                 }
                 return id;
             }
@@ -208,7 +207,7 @@ namespace LinkToMyAgent.Controls {
                     newTag.DisplayName = tagCode;
                     // ShortName keeps at most the first 10 characters, so "Carrier" (7) is kept
                     // whole.
-                    newTag.ShortName = (tagCode).Count() > 10 ? tagCode.Substring(0, 10) : tagCode;
+                    newTag.ShortName = tagCode.Count() > 10 ? tagCode.Substring(0, 10) : tagCode;
                     newTag.ShowInCustomers = true;
                     newTag.ShowInContacts = true;
                     noteHeader.Tags.Add(newTag);
